@@ -8,8 +8,6 @@ namespace WelraVan.Stubs
 {
     public abstract class ConnectionPointContainer : IConnectionPointContainer
     {
-        private const int CONNECT_E_NOCONNECTION = unchecked((int)0x80040200);
-
         private readonly Guid m_SourceInterface;
 
         protected ConnectionPointContainer(Type sourceInterface)
@@ -23,7 +21,7 @@ namespace WelraVan.Stubs
         {
             if (riid != m_SourceInterface)
             {
-                throw new COMException("No connection point for " + riid, CONNECT_E_NOCONNECTION);
+                throw new COMException("No connection point for " + riid, ConnectionPoint.CONNECT_E_NOCONNECTION);
             }
             ppCP = Point.GetObject();
         }
