@@ -39,7 +39,7 @@ namespace WelraVan
         {
             // Locks on this instance; all add and remove calls share the lock, so the list,
             // connection point and cookies change together.
-            global::System.Threading.Monitor.Enter((object)this);
+            global::System.Threading.Monitor.Enter(this);
             try
             {
                 // A null connection point means no handler is attached yet, or the last one was
@@ -59,7 +59,7 @@ namespace WelraVan
             }
             finally
             {
-                global::System.Threading.Monitor.Exit((object)this);
+                global::System.Threading.Monitor.Exit(this);
             }
         }
 
@@ -69,7 +69,7 @@ namespace WelraVan
         /// </summary>
         public void remove_WMCommand(global::WelraVan.__xnDialogs_WMCommandEventHandler handler)
         {
-            global::System.Threading.Monitor.Enter((object)this);
+            global::System.Threading.Monitor.Enter(this);
             try
             {
                 if (m_aEventSinkHelpers != null)
@@ -118,13 +118,13 @@ namespace WelraVan
             }
             finally
             {
-                global::System.Threading.Monitor.Exit((object)this);
+                global::System.Threading.Monitor.Exit(this);
             }
         }
 
         public void add_InitDialog(global::WelraVan.__xnDialogs_InitDialogEventHandler handler)
         {
-            global::System.Threading.Monitor.Enter((object)this);
+            global::System.Threading.Monitor.Enter(this);
             try
             {
                 if (m_ConnectionPoint == null)
@@ -140,13 +140,13 @@ namespace WelraVan
             }
             finally
             {
-                global::System.Threading.Monitor.Exit((object)this);
+                global::System.Threading.Monitor.Exit(this);
             }
         }
 
         public void remove_InitDialog(global::WelraVan.__xnDialogs_InitDialogEventHandler handler)
         {
-            global::System.Threading.Monitor.Enter((object)this);
+            global::System.Threading.Monitor.Enter(this);
             try
             {
                 if (m_aEventSinkHelpers != null)
@@ -186,13 +186,13 @@ namespace WelraVan
             }
             finally
             {
-                global::System.Threading.Monitor.Exit((object)this);
+                global::System.Threading.Monitor.Exit(this);
             }
         }
 
         public void add_FileChange(global::WelraVan.__xnDialogs_FileChangeEventHandler handler)
         {
-            global::System.Threading.Monitor.Enter((object)this);
+            global::System.Threading.Monitor.Enter(this);
             try
             {
                 if (m_ConnectionPoint == null)
@@ -208,13 +208,13 @@ namespace WelraVan
             }
             finally
             {
-                global::System.Threading.Monitor.Exit((object)this);
+                global::System.Threading.Monitor.Exit(this);
             }
         }
 
         public void remove_FileChange(global::WelraVan.__xnDialogs_FileChangeEventHandler handler)
         {
-            global::System.Threading.Monitor.Enter((object)this);
+            global::System.Threading.Monitor.Enter(this);
             try
             {
                 if (m_aEventSinkHelpers != null)
@@ -254,13 +254,13 @@ namespace WelraVan
             }
             finally
             {
-                global::System.Threading.Monitor.Exit((object)this);
+                global::System.Threading.Monitor.Exit(this);
             }
         }
 
         public void add_FolderChange(global::WelraVan.__xnDialogs_FolderChangeEventHandler handler)
         {
-            global::System.Threading.Monitor.Enter((object)this);
+            global::System.Threading.Monitor.Enter(this);
             try
             {
                 if (m_ConnectionPoint == null)
@@ -276,13 +276,13 @@ namespace WelraVan
             }
             finally
             {
-                global::System.Threading.Monitor.Exit((object)this);
+                global::System.Threading.Monitor.Exit(this);
             }
         }
 
         public void remove_FolderChange(global::WelraVan.__xnDialogs_FolderChangeEventHandler handler)
         {
-            global::System.Threading.Monitor.Enter((object)this);
+            global::System.Threading.Monitor.Enter(this);
             try
             {
                 if (m_aEventSinkHelpers != null)
@@ -322,13 +322,13 @@ namespace WelraVan
             }
             finally
             {
-                global::System.Threading.Monitor.Exit((object)this);
+                global::System.Threading.Monitor.Exit(this);
             }
         }
 
         public void add_DialogOK(global::WelraVan.__xnDialogs_DialogOKEventHandler handler)
         {
-            global::System.Threading.Monitor.Enter((object)this);
+            global::System.Threading.Monitor.Enter(this);
             try
             {
                 if (m_ConnectionPoint == null)
@@ -344,13 +344,13 @@ namespace WelraVan
             }
             finally
             {
-                global::System.Threading.Monitor.Exit((object)this);
+                global::System.Threading.Monitor.Exit(this);
             }
         }
 
         public void remove_DialogOK(global::WelraVan.__xnDialogs_DialogOKEventHandler handler)
         {
-            global::System.Threading.Monitor.Enter((object)this);
+            global::System.Threading.Monitor.Enter(this);
             try
             {
                 if (m_aEventSinkHelpers != null)
@@ -390,13 +390,13 @@ namespace WelraVan
             }
             finally
             {
-                global::System.Threading.Monitor.Exit((object)this);
+                global::System.Threading.Monitor.Exit(this);
             }
         }
 
         public void add_TypeChange(global::WelraVan.__xnDialogs_TypeChangeEventHandler handler)
         {
-            global::System.Threading.Monitor.Enter((object)this);
+            global::System.Threading.Monitor.Enter(this);
             try
             {
                 if (m_ConnectionPoint == null)
@@ -412,13 +412,13 @@ namespace WelraVan
             }
             finally
             {
-                global::System.Threading.Monitor.Exit((object)this);
+                global::System.Threading.Monitor.Exit(this);
             }
         }
 
         public void remove_TypeChange(global::WelraVan.__xnDialogs_TypeChangeEventHandler handler)
         {
-            global::System.Threading.Monitor.Enter((object)this);
+            global::System.Threading.Monitor.Enter(this);
             try
             {
                 if (m_aEventSinkHelpers != null)
@@ -458,13 +458,13 @@ namespace WelraVan
             }
             finally
             {
-                global::System.Threading.Monitor.Exit((object)this);
+                global::System.Threading.Monitor.Exit(this);
             }
         }
 
         public void add_DialogClose(global::WelraVan.__xnDialogs_DialogCloseEventHandler handler)
         {
-            global::System.Threading.Monitor.Enter((object)this);
+            global::System.Threading.Monitor.Enter(this);
             try
             {
                 if (m_ConnectionPoint == null)
@@ -480,13 +480,13 @@ namespace WelraVan
             }
             finally
             {
-                global::System.Threading.Monitor.Exit((object)this);
+                global::System.Threading.Monitor.Exit(this);
             }
         }
 
         public void remove_DialogClose(global::WelraVan.__xnDialogs_DialogCloseEventHandler handler)
         {
-            global::System.Threading.Monitor.Enter((object)this);
+            global::System.Threading.Monitor.Enter(this);
             try
             {
                 if (m_aEventSinkHelpers != null)
@@ -526,7 +526,7 @@ namespace WelraVan
             }
             finally
             {
-                global::System.Threading.Monitor.Exit((object)this);
+                global::System.Threading.Monitor.Exit(this);
             }
         }
 
@@ -545,7 +545,7 @@ namespace WelraVan
         /// </summary>
         public void Dispose()
         {
-            global::System.GC.SuppressFinalize((object)this);
+            global::System.GC.SuppressFinalize(this);
         }
     }
 }

@@ -36,7 +36,7 @@ namespace WelraVan
         /// </summary>
         public void add_OnTimer(global::WelraVan.__xnTimer_OnTimerEventHandler handler)
         {
-            global::System.Threading.Monitor.Enter((object)this);
+            global::System.Threading.Monitor.Enter(this);
             try
             {
                 if (m_ConnectionPoint == null)
@@ -52,7 +52,7 @@ namespace WelraVan
             }
             finally
             {
-                global::System.Threading.Monitor.Exit((object)this);
+                global::System.Threading.Monitor.Exit(this);
             }
         }
 
@@ -62,7 +62,7 @@ namespace WelraVan
         /// </summary>
         public void remove_OnTimer(global::WelraVan.__xnTimer_OnTimerEventHandler handler)
         {
-            global::System.Threading.Monitor.Enter((object)this);
+            global::System.Threading.Monitor.Enter(this);
             try
             {
                 if (m_aEventSinkHelpers != null)
@@ -104,7 +104,7 @@ namespace WelraVan
             }
             finally
             {
-                global::System.Threading.Monitor.Exit((object)this);
+                global::System.Threading.Monitor.Exit(this);
             }
         }
 
@@ -118,7 +118,7 @@ namespace WelraVan
         /// </summary>
         public void Dispose()
         {
-            global::System.GC.SuppressFinalize((object)this);
+            global::System.GC.SuppressFinalize(this);
         }
     }
 }
