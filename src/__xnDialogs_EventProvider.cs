@@ -18,7 +18,6 @@ namespace WelraVan
         /// </summary>
         private void Init()
         {
-            global::System.Runtime.InteropServices.ComTypes.IConnectionPoint ppCP = null;
             // These bytes form the interface identifier of __xnDialogs, the same identifier
             // declared in its Guid attribute; changing either one breaks the lookup.
             global::System.Guid riid = new global::System.Guid(new byte[16]
@@ -26,8 +25,7 @@ namespace WelraVan
                 161, 148, 29, 94, 77, 62, 137, 78, 185, 80,
                 42, 94, 115, 148, 225, 128
             });
-            m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-            m_ConnectionPoint = ppCP;
+            m_ConnectionPointContainer.FindConnectionPoint(ref riid, out m_ConnectionPoint);
             m_aEventSinkHelpers = new global::System.Collections.ArrayList();
         }
 
@@ -49,11 +47,9 @@ namespace WelraVan
                     Init();
                 }
                 global::WelraVan.__xnDialogs_SinkHelper _xnDialogs_SinkHelper = new global::WelraVan.__xnDialogs_SinkHelper();
-                int pdwCookie = 0;
                 // The cookie is stored and the sink is listed only after Advise returns; if Advise
                 // throws, nothing is added to the list.
-                m_ConnectionPoint.Advise(_xnDialogs_SinkHelper, out pdwCookie);
-                _xnDialogs_SinkHelper.m_dwCookie = pdwCookie;
+                m_ConnectionPoint.Advise(_xnDialogs_SinkHelper, out _xnDialogs_SinkHelper.m_dwCookie);
                 _xnDialogs_SinkHelper.m_WMCommandDelegate = handler;
                 m_aEventSinkHelpers.Add(_xnDialogs_SinkHelper);
             }
@@ -132,9 +128,7 @@ namespace WelraVan
                     Init();
                 }
                 global::WelraVan.__xnDialogs_SinkHelper _xnDialogs_SinkHelper = new global::WelraVan.__xnDialogs_SinkHelper();
-                int pdwCookie = 0;
-                m_ConnectionPoint.Advise(_xnDialogs_SinkHelper, out pdwCookie);
-                _xnDialogs_SinkHelper.m_dwCookie = pdwCookie;
+                m_ConnectionPoint.Advise(_xnDialogs_SinkHelper, out _xnDialogs_SinkHelper.m_dwCookie);
                 _xnDialogs_SinkHelper.m_InitDialogDelegate = handler;
                 m_aEventSinkHelpers.Add(_xnDialogs_SinkHelper);
             }
@@ -200,9 +194,7 @@ namespace WelraVan
                     Init();
                 }
                 global::WelraVan.__xnDialogs_SinkHelper _xnDialogs_SinkHelper = new global::WelraVan.__xnDialogs_SinkHelper();
-                int pdwCookie = 0;
-                m_ConnectionPoint.Advise(_xnDialogs_SinkHelper, out pdwCookie);
-                _xnDialogs_SinkHelper.m_dwCookie = pdwCookie;
+                m_ConnectionPoint.Advise(_xnDialogs_SinkHelper, out _xnDialogs_SinkHelper.m_dwCookie);
                 _xnDialogs_SinkHelper.m_FileChangeDelegate = handler;
                 m_aEventSinkHelpers.Add(_xnDialogs_SinkHelper);
             }
@@ -268,9 +260,7 @@ namespace WelraVan
                     Init();
                 }
                 global::WelraVan.__xnDialogs_SinkHelper _xnDialogs_SinkHelper = new global::WelraVan.__xnDialogs_SinkHelper();
-                int pdwCookie = 0;
-                m_ConnectionPoint.Advise(_xnDialogs_SinkHelper, out pdwCookie);
-                _xnDialogs_SinkHelper.m_dwCookie = pdwCookie;
+                m_ConnectionPoint.Advise(_xnDialogs_SinkHelper, out _xnDialogs_SinkHelper.m_dwCookie);
                 _xnDialogs_SinkHelper.m_FolderChangeDelegate = handler;
                 m_aEventSinkHelpers.Add(_xnDialogs_SinkHelper);
             }
@@ -336,9 +326,7 @@ namespace WelraVan
                     Init();
                 }
                 global::WelraVan.__xnDialogs_SinkHelper _xnDialogs_SinkHelper = new global::WelraVan.__xnDialogs_SinkHelper();
-                int pdwCookie = 0;
-                m_ConnectionPoint.Advise(_xnDialogs_SinkHelper, out pdwCookie);
-                _xnDialogs_SinkHelper.m_dwCookie = pdwCookie;
+                m_ConnectionPoint.Advise(_xnDialogs_SinkHelper, out _xnDialogs_SinkHelper.m_dwCookie);
                 _xnDialogs_SinkHelper.m_DialogOKDelegate = handler;
                 m_aEventSinkHelpers.Add(_xnDialogs_SinkHelper);
             }
@@ -404,9 +392,7 @@ namespace WelraVan
                     Init();
                 }
                 global::WelraVan.__xnDialogs_SinkHelper _xnDialogs_SinkHelper = new global::WelraVan.__xnDialogs_SinkHelper();
-                int pdwCookie = 0;
-                m_ConnectionPoint.Advise(_xnDialogs_SinkHelper, out pdwCookie);
-                _xnDialogs_SinkHelper.m_dwCookie = pdwCookie;
+                m_ConnectionPoint.Advise(_xnDialogs_SinkHelper, out _xnDialogs_SinkHelper.m_dwCookie);
                 _xnDialogs_SinkHelper.m_TypeChangeDelegate = handler;
                 m_aEventSinkHelpers.Add(_xnDialogs_SinkHelper);
             }
@@ -472,9 +458,7 @@ namespace WelraVan
                     Init();
                 }
                 global::WelraVan.__xnDialogs_SinkHelper _xnDialogs_SinkHelper = new global::WelraVan.__xnDialogs_SinkHelper();
-                int pdwCookie = 0;
-                m_ConnectionPoint.Advise(_xnDialogs_SinkHelper, out pdwCookie);
-                _xnDialogs_SinkHelper.m_dwCookie = pdwCookie;
+                m_ConnectionPoint.Advise(_xnDialogs_SinkHelper, out _xnDialogs_SinkHelper.m_dwCookie);
                 _xnDialogs_SinkHelper.m_DialogCloseDelegate = handler;
                 m_aEventSinkHelpers.Add(_xnDialogs_SinkHelper);
             }

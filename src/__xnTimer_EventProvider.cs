@@ -18,7 +18,6 @@ namespace WelraVan
         /// </summary>
         private void Init()
         {
-            global::System.Runtime.InteropServices.ComTypes.IConnectionPoint ppCP = null;
             // These bytes form the identifier of __xnTimer, matching its Guid attribute; the two
             // must stay in sync.
             global::System.Guid riid = new global::System.Guid(new byte[16]
@@ -26,8 +25,7 @@ namespace WelraVan
                 247, 135, 143, 192, 6, 191, 158, 72, 160, 151,
                 143, 57, 122, 169, 218, 23
             });
-            m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-            m_ConnectionPoint = ppCP;
+            m_ConnectionPointContainer.FindConnectionPoint(ref riid, out m_ConnectionPoint);
             m_aEventSinkHelpers = new global::System.Collections.ArrayList();
         }
 
@@ -44,9 +42,7 @@ namespace WelraVan
                     Init();
                 }
                 global::WelraVan.__xnTimer_SinkHelper _xnTimer_SinkHelper = new global::WelraVan.__xnTimer_SinkHelper();
-                int pdwCookie = 0;
-                m_ConnectionPoint.Advise(_xnTimer_SinkHelper, out pdwCookie);
-                _xnTimer_SinkHelper.m_dwCookie = pdwCookie;
+                m_ConnectionPoint.Advise(_xnTimer_SinkHelper, out _xnTimer_SinkHelper.m_dwCookie);
                 _xnTimer_SinkHelper.m_OnTimerDelegate = handler;
                 m_aEventSinkHelpers.Add(_xnTimer_SinkHelper);
             }
