@@ -46,12 +46,12 @@ namespace WelraVan
                 {
                     Init();
                 }
-                global::WelraVan.__xnDialogs_SinkHelper _xnDialogs_SinkHelper = new global::WelraVan.__xnDialogs_SinkHelper();
+                global::WelraVan.__xnDialogs_SinkHelper sinkHelper = new global::WelraVan.__xnDialogs_SinkHelper();
                 // The cookie is stored and the sink is listed only after Advise returns; if Advise
                 // throws, nothing is added to the list.
-                m_ConnectionPoint.Advise(_xnDialogs_SinkHelper, out _xnDialogs_SinkHelper.m_dwCookie);
-                _xnDialogs_SinkHelper.m_WMCommandDelegate = handler;
-                m_aEventSinkHelpers.Add(_xnDialogs_SinkHelper);
+                m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
+                sinkHelper.m_WMCommandDelegate = handler;
+                m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
             {
@@ -71,21 +71,21 @@ namespace WelraVan
                 if (m_aEventSinkHelpers != null)
                 {
                     int count = m_aEventSinkHelpers.Count;
-                    int num = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         while (true)
                         {
-                            global::WelraVan.__xnDialogs_SinkHelper _xnDialogs_SinkHelper = (global::WelraVan.__xnDialogs_SinkHelper)m_aEventSinkHelpers[num];
-                            global::WelraVan.__xnDialogs_WMCommandEventHandler mWMCommandDelegate = _xnDialogs_SinkHelper.m_WMCommandDelegate;
+                            global::WelraVan.__xnDialogs_SinkHelper sinkHelper = (global::WelraVan.__xnDialogs_SinkHelper)m_aEventSinkHelpers[index];
+                            global::WelraVan.__xnDialogs_WMCommandEventHandler mWMCommandDelegate = sinkHelper.m_WMCommandDelegate;
                             // Delegate equality compares target and method, so a new delegate
                             // built from the same method on the same object matches.
                             if (mWMCommandDelegate != null && mWMCommandDelegate.Equals(handler))
                             {
                                 // Removes from the list before Unadvise; if Unadvise throws, the
                                 // sink is already out of the list.
-                                m_aEventSinkHelpers.RemoveAt(num);
-                                m_ConnectionPoint.Unadvise(_xnDialogs_SinkHelper.m_dwCookie);
+                                m_aEventSinkHelpers.RemoveAt(index);
+                                m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 // count was read before RemoveAt, so count <= 1 means the list is
                                 // now empty. The point is then released and both fields cleared,
                                 // so the next add calls Init again.
@@ -101,8 +101,8 @@ namespace WelraVan
                             // overflows here.
                             checked
                             {
-                                num++;
-                                if (num < count)
+                                index++;
+                                if (index < count)
                                 {
                                     continue;
                                 }
@@ -127,10 +127,10 @@ namespace WelraVan
                 {
                     Init();
                 }
-                global::WelraVan.__xnDialogs_SinkHelper _xnDialogs_SinkHelper = new global::WelraVan.__xnDialogs_SinkHelper();
-                m_ConnectionPoint.Advise(_xnDialogs_SinkHelper, out _xnDialogs_SinkHelper.m_dwCookie);
-                _xnDialogs_SinkHelper.m_InitDialogDelegate = handler;
-                m_aEventSinkHelpers.Add(_xnDialogs_SinkHelper);
+                global::WelraVan.__xnDialogs_SinkHelper sinkHelper = new global::WelraVan.__xnDialogs_SinkHelper();
+                m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
+                sinkHelper.m_InitDialogDelegate = handler;
+                m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
             {
@@ -146,17 +146,17 @@ namespace WelraVan
                 if (m_aEventSinkHelpers != null)
                 {
                     int count = m_aEventSinkHelpers.Count;
-                    int num = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         while (true)
                         {
-                            global::WelraVan.__xnDialogs_SinkHelper _xnDialogs_SinkHelper = (global::WelraVan.__xnDialogs_SinkHelper)m_aEventSinkHelpers[num];
-                            global::WelraVan.__xnDialogs_InitDialogEventHandler mInitDialogDelegate = _xnDialogs_SinkHelper.m_InitDialogDelegate;
+                            global::WelraVan.__xnDialogs_SinkHelper sinkHelper = (global::WelraVan.__xnDialogs_SinkHelper)m_aEventSinkHelpers[index];
+                            global::WelraVan.__xnDialogs_InitDialogEventHandler mInitDialogDelegate = sinkHelper.m_InitDialogDelegate;
                             if (mInitDialogDelegate != null && mInitDialogDelegate.Equals(handler))
                             {
-                                m_aEventSinkHelpers.RemoveAt(num);
-                                m_ConnectionPoint.Unadvise(_xnDialogs_SinkHelper.m_dwCookie);
+                                m_aEventSinkHelpers.RemoveAt(index);
+                                m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 if (count <= 1)
                                 {
                                     global::System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -167,8 +167,8 @@ namespace WelraVan
                             }
                             checked
                             {
-                                num++;
-                                if (num < count)
+                                index++;
+                                if (index < count)
                                 {
                                     continue;
                                 }
@@ -193,10 +193,10 @@ namespace WelraVan
                 {
                     Init();
                 }
-                global::WelraVan.__xnDialogs_SinkHelper _xnDialogs_SinkHelper = new global::WelraVan.__xnDialogs_SinkHelper();
-                m_ConnectionPoint.Advise(_xnDialogs_SinkHelper, out _xnDialogs_SinkHelper.m_dwCookie);
-                _xnDialogs_SinkHelper.m_FileChangeDelegate = handler;
-                m_aEventSinkHelpers.Add(_xnDialogs_SinkHelper);
+                global::WelraVan.__xnDialogs_SinkHelper sinkHelper = new global::WelraVan.__xnDialogs_SinkHelper();
+                m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
+                sinkHelper.m_FileChangeDelegate = handler;
+                m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
             {
@@ -212,17 +212,17 @@ namespace WelraVan
                 if (m_aEventSinkHelpers != null)
                 {
                     int count = m_aEventSinkHelpers.Count;
-                    int num = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         while (true)
                         {
-                            global::WelraVan.__xnDialogs_SinkHelper _xnDialogs_SinkHelper = (global::WelraVan.__xnDialogs_SinkHelper)m_aEventSinkHelpers[num];
-                            global::WelraVan.__xnDialogs_FileChangeEventHandler mFileChangeDelegate = _xnDialogs_SinkHelper.m_FileChangeDelegate;
+                            global::WelraVan.__xnDialogs_SinkHelper sinkHelper = (global::WelraVan.__xnDialogs_SinkHelper)m_aEventSinkHelpers[index];
+                            global::WelraVan.__xnDialogs_FileChangeEventHandler mFileChangeDelegate = sinkHelper.m_FileChangeDelegate;
                             if (mFileChangeDelegate != null && mFileChangeDelegate.Equals(handler))
                             {
-                                m_aEventSinkHelpers.RemoveAt(num);
-                                m_ConnectionPoint.Unadvise(_xnDialogs_SinkHelper.m_dwCookie);
+                                m_aEventSinkHelpers.RemoveAt(index);
+                                m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 if (count <= 1)
                                 {
                                     global::System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -233,8 +233,8 @@ namespace WelraVan
                             }
                             checked
                             {
-                                num++;
-                                if (num < count)
+                                index++;
+                                if (index < count)
                                 {
                                     continue;
                                 }
@@ -259,10 +259,10 @@ namespace WelraVan
                 {
                     Init();
                 }
-                global::WelraVan.__xnDialogs_SinkHelper _xnDialogs_SinkHelper = new global::WelraVan.__xnDialogs_SinkHelper();
-                m_ConnectionPoint.Advise(_xnDialogs_SinkHelper, out _xnDialogs_SinkHelper.m_dwCookie);
-                _xnDialogs_SinkHelper.m_FolderChangeDelegate = handler;
-                m_aEventSinkHelpers.Add(_xnDialogs_SinkHelper);
+                global::WelraVan.__xnDialogs_SinkHelper sinkHelper = new global::WelraVan.__xnDialogs_SinkHelper();
+                m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
+                sinkHelper.m_FolderChangeDelegate = handler;
+                m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
             {
@@ -278,17 +278,17 @@ namespace WelraVan
                 if (m_aEventSinkHelpers != null)
                 {
                     int count = m_aEventSinkHelpers.Count;
-                    int num = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         while (true)
                         {
-                            global::WelraVan.__xnDialogs_SinkHelper _xnDialogs_SinkHelper = (global::WelraVan.__xnDialogs_SinkHelper)m_aEventSinkHelpers[num];
-                            global::WelraVan.__xnDialogs_FolderChangeEventHandler mFolderChangeDelegate = _xnDialogs_SinkHelper.m_FolderChangeDelegate;
+                            global::WelraVan.__xnDialogs_SinkHelper sinkHelper = (global::WelraVan.__xnDialogs_SinkHelper)m_aEventSinkHelpers[index];
+                            global::WelraVan.__xnDialogs_FolderChangeEventHandler mFolderChangeDelegate = sinkHelper.m_FolderChangeDelegate;
                             if (mFolderChangeDelegate != null && mFolderChangeDelegate.Equals(handler))
                             {
-                                m_aEventSinkHelpers.RemoveAt(num);
-                                m_ConnectionPoint.Unadvise(_xnDialogs_SinkHelper.m_dwCookie);
+                                m_aEventSinkHelpers.RemoveAt(index);
+                                m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 if (count <= 1)
                                 {
                                     global::System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -299,8 +299,8 @@ namespace WelraVan
                             }
                             checked
                             {
-                                num++;
-                                if (num < count)
+                                index++;
+                                if (index < count)
                                 {
                                     continue;
                                 }
@@ -325,10 +325,10 @@ namespace WelraVan
                 {
                     Init();
                 }
-                global::WelraVan.__xnDialogs_SinkHelper _xnDialogs_SinkHelper = new global::WelraVan.__xnDialogs_SinkHelper();
-                m_ConnectionPoint.Advise(_xnDialogs_SinkHelper, out _xnDialogs_SinkHelper.m_dwCookie);
-                _xnDialogs_SinkHelper.m_DialogOKDelegate = handler;
-                m_aEventSinkHelpers.Add(_xnDialogs_SinkHelper);
+                global::WelraVan.__xnDialogs_SinkHelper sinkHelper = new global::WelraVan.__xnDialogs_SinkHelper();
+                m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
+                sinkHelper.m_DialogOKDelegate = handler;
+                m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
             {
@@ -344,17 +344,17 @@ namespace WelraVan
                 if (m_aEventSinkHelpers != null)
                 {
                     int count = m_aEventSinkHelpers.Count;
-                    int num = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         while (true)
                         {
-                            global::WelraVan.__xnDialogs_SinkHelper _xnDialogs_SinkHelper = (global::WelraVan.__xnDialogs_SinkHelper)m_aEventSinkHelpers[num];
-                            global::WelraVan.__xnDialogs_DialogOKEventHandler mDialogOKDelegate = _xnDialogs_SinkHelper.m_DialogOKDelegate;
+                            global::WelraVan.__xnDialogs_SinkHelper sinkHelper = (global::WelraVan.__xnDialogs_SinkHelper)m_aEventSinkHelpers[index];
+                            global::WelraVan.__xnDialogs_DialogOKEventHandler mDialogOKDelegate = sinkHelper.m_DialogOKDelegate;
                             if (mDialogOKDelegate != null && mDialogOKDelegate.Equals(handler))
                             {
-                                m_aEventSinkHelpers.RemoveAt(num);
-                                m_ConnectionPoint.Unadvise(_xnDialogs_SinkHelper.m_dwCookie);
+                                m_aEventSinkHelpers.RemoveAt(index);
+                                m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 if (count <= 1)
                                 {
                                     global::System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -365,8 +365,8 @@ namespace WelraVan
                             }
                             checked
                             {
-                                num++;
-                                if (num < count)
+                                index++;
+                                if (index < count)
                                 {
                                     continue;
                                 }
@@ -391,10 +391,10 @@ namespace WelraVan
                 {
                     Init();
                 }
-                global::WelraVan.__xnDialogs_SinkHelper _xnDialogs_SinkHelper = new global::WelraVan.__xnDialogs_SinkHelper();
-                m_ConnectionPoint.Advise(_xnDialogs_SinkHelper, out _xnDialogs_SinkHelper.m_dwCookie);
-                _xnDialogs_SinkHelper.m_TypeChangeDelegate = handler;
-                m_aEventSinkHelpers.Add(_xnDialogs_SinkHelper);
+                global::WelraVan.__xnDialogs_SinkHelper sinkHelper = new global::WelraVan.__xnDialogs_SinkHelper();
+                m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
+                sinkHelper.m_TypeChangeDelegate = handler;
+                m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
             {
@@ -410,17 +410,17 @@ namespace WelraVan
                 if (m_aEventSinkHelpers != null)
                 {
                     int count = m_aEventSinkHelpers.Count;
-                    int num = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         while (true)
                         {
-                            global::WelraVan.__xnDialogs_SinkHelper _xnDialogs_SinkHelper = (global::WelraVan.__xnDialogs_SinkHelper)m_aEventSinkHelpers[num];
-                            global::WelraVan.__xnDialogs_TypeChangeEventHandler mTypeChangeDelegate = _xnDialogs_SinkHelper.m_TypeChangeDelegate;
+                            global::WelraVan.__xnDialogs_SinkHelper sinkHelper = (global::WelraVan.__xnDialogs_SinkHelper)m_aEventSinkHelpers[index];
+                            global::WelraVan.__xnDialogs_TypeChangeEventHandler mTypeChangeDelegate = sinkHelper.m_TypeChangeDelegate;
                             if (mTypeChangeDelegate != null && mTypeChangeDelegate.Equals(handler))
                             {
-                                m_aEventSinkHelpers.RemoveAt(num);
-                                m_ConnectionPoint.Unadvise(_xnDialogs_SinkHelper.m_dwCookie);
+                                m_aEventSinkHelpers.RemoveAt(index);
+                                m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 if (count <= 1)
                                 {
                                     global::System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -431,8 +431,8 @@ namespace WelraVan
                             }
                             checked
                             {
-                                num++;
-                                if (num < count)
+                                index++;
+                                if (index < count)
                                 {
                                     continue;
                                 }
@@ -457,10 +457,10 @@ namespace WelraVan
                 {
                     Init();
                 }
-                global::WelraVan.__xnDialogs_SinkHelper _xnDialogs_SinkHelper = new global::WelraVan.__xnDialogs_SinkHelper();
-                m_ConnectionPoint.Advise(_xnDialogs_SinkHelper, out _xnDialogs_SinkHelper.m_dwCookie);
-                _xnDialogs_SinkHelper.m_DialogCloseDelegate = handler;
-                m_aEventSinkHelpers.Add(_xnDialogs_SinkHelper);
+                global::WelraVan.__xnDialogs_SinkHelper sinkHelper = new global::WelraVan.__xnDialogs_SinkHelper();
+                m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
+                sinkHelper.m_DialogCloseDelegate = handler;
+                m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
             {
@@ -476,17 +476,17 @@ namespace WelraVan
                 if (m_aEventSinkHelpers != null)
                 {
                     int count = m_aEventSinkHelpers.Count;
-                    int num = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         while (true)
                         {
-                            global::WelraVan.__xnDialogs_SinkHelper _xnDialogs_SinkHelper = (global::WelraVan.__xnDialogs_SinkHelper)m_aEventSinkHelpers[num];
-                            global::WelraVan.__xnDialogs_DialogCloseEventHandler mDialogCloseDelegate = _xnDialogs_SinkHelper.m_DialogCloseDelegate;
+                            global::WelraVan.__xnDialogs_SinkHelper sinkHelper = (global::WelraVan.__xnDialogs_SinkHelper)m_aEventSinkHelpers[index];
+                            global::WelraVan.__xnDialogs_DialogCloseEventHandler mDialogCloseDelegate = sinkHelper.m_DialogCloseDelegate;
                             if (mDialogCloseDelegate != null && mDialogCloseDelegate.Equals(handler))
                             {
-                                m_aEventSinkHelpers.RemoveAt(num);
-                                m_ConnectionPoint.Unadvise(_xnDialogs_SinkHelper.m_dwCookie);
+                                m_aEventSinkHelpers.RemoveAt(index);
+                                m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 if (count <= 1)
                                 {
                                     global::System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -497,8 +497,8 @@ namespace WelraVan
                             }
                             checked
                             {
-                                num++;
-                                if (num < count)
+                                index++;
+                                if (index < count)
                                 {
                                     continue;
                                 }

@@ -41,10 +41,10 @@ namespace WelraVan
                 {
                     Init();
                 }
-                global::WelraVan.__xnTimer_SinkHelper _xnTimer_SinkHelper = new global::WelraVan.__xnTimer_SinkHelper();
-                m_ConnectionPoint.Advise(_xnTimer_SinkHelper, out _xnTimer_SinkHelper.m_dwCookie);
-                _xnTimer_SinkHelper.m_OnTimerDelegate = handler;
-                m_aEventSinkHelpers.Add(_xnTimer_SinkHelper);
+                global::WelraVan.__xnTimer_SinkHelper sinkHelper = new global::WelraVan.__xnTimer_SinkHelper();
+                m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
+                sinkHelper.m_OnTimerDelegate = handler;
+                m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
             {
@@ -64,17 +64,17 @@ namespace WelraVan
                 if (m_aEventSinkHelpers != null)
                 {
                     int count = m_aEventSinkHelpers.Count;
-                    int num = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         while (true)
                         {
-                            global::WelraVan.__xnTimer_SinkHelper _xnTimer_SinkHelper = (global::WelraVan.__xnTimer_SinkHelper)m_aEventSinkHelpers[num];
-                            global::WelraVan.__xnTimer_OnTimerEventHandler mOnTimerDelegate = _xnTimer_SinkHelper.m_OnTimerDelegate;
+                            global::WelraVan.__xnTimer_SinkHelper sinkHelper = (global::WelraVan.__xnTimer_SinkHelper)m_aEventSinkHelpers[index];
+                            global::WelraVan.__xnTimer_OnTimerEventHandler mOnTimerDelegate = sinkHelper.m_OnTimerDelegate;
                             if (mOnTimerDelegate != null && mOnTimerDelegate.Equals(handler))
                             {
-                                m_aEventSinkHelpers.RemoveAt(num);
-                                m_ConnectionPoint.Unadvise(_xnTimer_SinkHelper.m_dwCookie);
+                                m_aEventSinkHelpers.RemoveAt(index);
+                                m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 // count is the size before RemoveAt, so this branch runs only when
                                 // the last sink was just removed.
                                 if (count <= 1)
@@ -87,8 +87,8 @@ namespace WelraVan
                             }
                             checked
                             {
-                                num++;
-                                if (num < count)
+                                index++;
+                                if (index < count)
                                 {
                                     continue;
                                 }
